@@ -34,6 +34,16 @@ namespace Capstone.Project
             InitializeComponent();
         }
         #endregion
+        #region Entry Point
+        /// <summary>
+        /// Starts the program on the main window.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.Run(new SentenceCreation());
+        }
+        #endregion
         #region Event Handlers
 
         /// <summary>
