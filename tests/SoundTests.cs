@@ -4,33 +4,12 @@ using System.IO;
 using System.Linq;
 using NAudio.Wave;
 using Xunit;
+using static Capstone.Project.Tests.Helpers;
 
 namespace Capstone.Project.Tests
 {
     public class SoundTests
     {
-        /// <summary>Writes a WAV whose data bytes are the given values, repeated to fill the frames.</summary>
-        public static byte[] MakeWav(string path, WaveFormat format, int frames, byte value)
-        {
-            byte[] data = Enumerable.Repeat(value, frames * format.BlockAlign).ToArray();
-            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
-            using (WaveFileWriter writer = new WaveFileWriter(path, format))
-            {
-                writer.Write(data, 0, data.Length);
-            }
-            return data;
-        }
-
-        public static byte[] ReadData(string path)
-        {
-            using (WaveFileReader reader = new WaveFileReader(path))
-            {
-                byte[] data = new byte[reader.Length];
-                reader.Read(data, 0, data.Length);
-                return data;
-            }
-        }
-
         [Fact]
         public void ConcatenateJoinsClipsInQueueOrder()
         {
