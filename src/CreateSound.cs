@@ -47,6 +47,28 @@ namespace Capstone.Project
                 {
                     dataBaseRow word = wordQueue.Dequeue();
                     string fileLocation = word.fileLocation;
+                    // A clip whose format differs from DefaultFormat is rewritten on disk in
+                    // DefaultFormat before its reader below is opened. The temporary
+                    // origFile.wav sits in the working directory, and any existing copy is
+                    // deleted first.
+                    WaveFileReader test = new WaveFileReader(fileLocation);
+                    WaveFormat testFormat = test.WaveFormat;
+                    test.Close();
+                    if (!testFormat.Equals(DefaultFormat))
+                    {
+                        if (File.Exists("origFile.wav"))
+                        {
+                            File.Delete("origFile.wav");
+                        }
+                        File.Move(fileLocation, "origFile.wav");
+                        test = new WaveFileReader("origFile.wav");
+                        WaveFormatConversionStream outFormat = new WaveFormatConversionStream(DefaultFormat, test);
+
+                        WaveFileWriter.CreateWaveFile(fileLocation, outFormat);
+                        test.Close();
+                        outFormat.Close();
+                        File.Delete("origFile.wav");
+                    }
                     using (WaveFileReader waveFileReader = new WaveFileReader(fileLocation))
                     {
                         // The writer is created on the first clip only, so an empty queue never
@@ -55,32 +77,8 @@ namespace Capstone.Project
                         {
                             waveFileWriter = new WaveFileWriter(outputFile, DefaultFormat);
                         }
-                        else if (!waveFileReader.WaveFormat.Equals(waveFileWriter.WaveFormat))
-                        {
-                            // A later clip whose format differs from DefaultFormat is rewritten on
-                            // disk in DefaultFormat. The temporary origFile.wav sits in the
-                            // working directory, and any existing copy is deleted first.
-                            WaveFileReader test = new WaveFileReader(fileLocation);
-                            WaveFormat testFormat = test.WaveFormat;
-                            test.Close();
-                            if (!testFormat.Equals(DefaultFormat))
-                            {
-                                if (File.Exists("origFile.wav"))
-                                {
-                                    File.Delete("origFile.wav");
-                                }
-                                File.Move(fileLocation, "origFile.wav");
-                                test = new WaveFileReader("origFile.wav");
-                                WaveFormatConversionStream outFormat = new WaveFormatConversionStream(DefaultFormat, test);
-
-                                WaveFileWriter.CreateWaveFile(fileLocation, outFormat);
-                                test.Close();
-                                outFormat.Close();
-                                File.Delete("origFile.wav");
-                            }
-                        }
                         int read;
-                        // Data bytes are copied unchanged in 1 KB chunks, with no resampling.
+                        // Data bytes, all in DefaultFormat now, are copied in 1 KB chunks.
                         while ((read = waveFileReader.Read(buffer, 0, buffer.Length)) > 0)
                         {
                             waveFileWriter.WriteData(buffer, 0, read);

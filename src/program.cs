@@ -195,9 +195,9 @@ namespace Capstone.Project
             if (!reader2.HasRows)
             {
                 Console.WriteLine("Word is not in the database.");
-                // Relative path named after the phrase, for example SoundClipCollection\P\hello
+                // Relative path named after the phrase, for example SoundClipCollection/P/hello
                 // world.wav for person P.
-                string hashcode = "SoundClipCollection\\" + person + "\\" + newWord + ".wav";
+                string hashcode = Path.Combine("SoundClipCollection", person, newWord + ".wav");
                 OleDbCommand test = theConnection.CreateCommand();
                 test.CommandText = "INSERT INTO SoundClips VALUES (?, ?, ?, ?)";
                 test.Parameters.AddWithValue("@hash", newWord.GetHashCode());
@@ -206,7 +206,7 @@ namespace Capstone.Project
                 test.Parameters.AddWithValue("@person", person);
                 test.ExecuteNonQuery();
                 // The folder must exist before ConcatenateWavFiles opens the output path.
-                Directory.CreateDirectory("SoundClipCollection\\" + person + "\\");
+                Directory.CreateDirectory(Path.Combine("SoundClipCollection", person));
                 CustomSoundClass.ConcatenateWavFiles(hashcode, wordQueue);
                 MessageBox.Show("snippet successfully created");
             }

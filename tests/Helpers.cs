@@ -36,7 +36,8 @@ namespace Capstone.Project.Tests
             return Environment.CurrentDirectory;
         }
 
-        public static void Sql(string sql, params object[] values)
+        /// <summary>Runs SQL on the working directory's database; returns its first value.</summary>
+        public static object Sql(string sql, params object[] values)
         {
             using (SqliteConnection connection = new SqliteConnection("Data Source=soundClips.accdb"))
             using (SqliteCommand command = new SqliteCommand(sql, connection))
@@ -46,7 +47,7 @@ namespace Capstone.Project.Tests
                 {
                     command.Parameters.Add(new SqliteParameter { Value = value });
                 }
-                command.ExecuteNonQuery();
+                return command.ExecuteScalar();
             }
         }
 

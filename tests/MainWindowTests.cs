@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using NAudio.Wave;
 using System.Windows.Forms;
 using Xunit;
 using static Capstone.Project.Tests.Helpers;
@@ -83,6 +85,83 @@ namespace Capstone.Project.Tests
             builder.SelectedIndex = 1;
             Get<Button>(form, "buttonRemoveSnippet").PerformClick();
             Assert.Equal(new[] { "c", "b" }, Items(builder));
+            form.Close();
+        }
+
+        private static SentenceCreation OpenWithBuilder(params string[] words)
+        {
+            SentenceCreation form = Open("hello", "Ann", "world", "Ann");
+            Get<ComboBox>(form, "comboBoxPerson").SelectedIndex = 0;
+            Get<ListBox>(form, "listBoxBuilder").Items.AddRange(words);
+            return form;
+        }
+
+        [Fact]
+        public void BuildAndPlayPlaysTheBuilderAndDeletesTheSentence()
+        {
+            SentenceCreation form = OpenWithBuilder("hello", "world");
+
+            Assert.Empty(Modal(Get<Button>(form, "buttonBuildAndPlay").PerformClick));
+            Assert.False(File.Exists("createdSentence.wav"));
+            Assert.True(Get<Button>(form, "buttonBuildAndPlay").Enabled);
+            form.Close();
+        }
+
+        [Fact]
+        public void BuildAndPlayReportsAWordWithNoRowAndPlaysTheRest()
+        {
+            SentenceCreation form = OpenWithBuilder("nope", "hello");
+
+            Assert.Equal(new[] { "nope is not stored in the database." }, Modal(Get<Button>(form, "buttonBuildAndPlay").PerformClick));
+            Assert.False(File.Exists("createdSentence.wav"));
+            form.Close();
+        }
+
+        [Fact]
+        public void CreateNewSnippetStoresThePhraseOnce()
+        {
+            SentenceCreation form = OpenWithBuilder("hello", "world");
+            Button create = Get<Button>(form, "buttonCreateNewSnippet");
+
+            Assert.Equal(new[] { "snippet successfully created" }, Modal(create.PerformClick));
+            Assert.Equal(Clips["hello"].Concat(Clips["world"]), ReadData("SoundClipCollection/Ann/hello world.wav"));
+            Assert.Equal(new[] { "hello", "world", "hello world" }, Items(Get<ListBox>(form, "listBoxSnippets")));
+
+            Assert.Equal(new[] { "Word has already been added to the database." }, Modal(create.PerformClick));
+            Assert.Equal(1L, Sql("SELECT COUNT(*) FROM SoundClips WHERE word = 'hello world'"));
+            form.Close();
+        }
+
+        [Fact]
+        public void AClipInAnotherFormatIsJoinedInDefaultFormat()
+        {
+            SentenceCreation form = OpenWithBuilder("hello", "world");
+            MakeWav("SoundClipCollection/Ann/world.wav", new WaveFormat(22050, 16, 1), 1000, 9);
+
+            Modal(Get<Button>(form, "buttonCreateNewSnippet").PerformClick);
+
+            using (WaveFileReader joined = new WaveFileReader("SoundClipCollection/Ann/hello world.wav"))
+            {
+                Assert.Equal(CustomSoundClass.DefaultFormat, joined.WaveFormat);
+                Assert.InRange(joined.Length - Clips["hello"].Length, 1990 * 4, 2000 * 4);
+            }
+            form.Close();
+        }
+
+        [Fact]
+        public void EditSnippetOpensTheEditorOnTheJoinedClips()
+        {
+            SentenceCreation form = OpenWithBuilder("hello", "world");
+            byte[] loaded = null;
+
+            Modal(Get<Button>(form, "buttonEditSnippet").PerformClick, editor =>
+            {
+                loaded = ReadData("loadedClip.wav");
+                editor.Close();
+            });
+
+            Assert.Equal(Clips["hello"].Concat(Clips["world"]), ReadData("fileToLoad.wav"));
+            Assert.Equal(ReadData("fileToLoad.wav"), loaded);
             form.Close();
         }
     }
