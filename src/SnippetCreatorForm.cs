@@ -43,7 +43,7 @@ namespace Capstone.Project {
         Point bottomPointEnd;
 
         // This is the default string for the file path with respect to the .database folder
-        string filePath = "SoundClipCollection\\";
+        string filePath = "SoundClipCollection";
 
         OleDbConnection theConnection;
         string theConnectionString;
@@ -434,7 +434,7 @@ namespace Capstone.Project {
                 // Folder will be created with the person's name as the folder name
                 string person = comboBoxPeople.SelectedItem.ToString();
                 // Now find the path name according to the tag and the person's name
-                string localFilePath = filePath + person + "\\" + text + ".wav";
+                string localFilePath = Path.Combine(filePath, person, text + ".wav");
 
                 theConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;data source=soundClips.accdb";
 
@@ -473,7 +473,7 @@ namespace Capstone.Project {
                     // to be copied.
                     int index = localFilePath.IndexOf(text + ".wav");
                     // IndexOf finds the file name and Remove cuts it off, leaving the folder. For
-                    // example, SoundClipCollection\P\hello.wav becomes SoundClipCollection\P\.
+                    // example, SoundClipCollection/P/hello.wav becomes SoundClipCollection/P/.
                     // CreateDirectory does nothing when the folder already exists.
                     Directory.CreateDirectory(localFilePath.Remove(index));
 

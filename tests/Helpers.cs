@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Mono.Data.Sqlite;
 using NAudio.Wave;
 using Xunit;
@@ -83,6 +86,18 @@ namespace Capstone.Project.Tests
         public static void Raise(object control, string method, EventArgs e)
         {
             control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>Runs the message loop until done holds or the time is up; returns done.</summary>
+        public static bool WaitUntil(Func<bool> done, int milliseconds = 5000)
+        {
+            Stopwatch clock = Stopwatch.StartNew();
+            while (!done() && clock.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+            return done();
         }
 
         /// <summary>
