@@ -26,6 +26,7 @@ namespace Capstone.Project
         private System.Windows.Forms.Button buttonRemoveSnippet;
         private System.Windows.Forms.Button buttonCreateNewSnippet;
         private System.Windows.Forms.Button buttonEditSnippet;
+        private System.Windows.Forms.Button buttonAbout;
 
         /// <summary>
         /// Required designer variable.
@@ -64,6 +65,7 @@ namespace Capstone.Project
             this.buttonAddSnippet = new System.Windows.Forms.Button();
             this.buttonMoveSnippetUp = new System.Windows.Forms.Button();
             this.buttonRemoveSnippet = new System.Windows.Forms.Button();
+            this.buttonAbout = new System.Windows.Forms.Button();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -97,6 +99,7 @@ namespace Capstone.Project
             this.panel1.Controls.Add(this.buttonAddSnippet);
             this.panel1.Controls.Add(this.buttonMoveSnippetUp);
             this.panel1.Controls.Add(this.buttonRemoveSnippet);
+            this.panel1.Controls.Add(this.buttonAbout);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel1.Location = new System.Drawing.Point(0, 0);
             this.panel1.Name = "panel1";
@@ -187,6 +190,17 @@ namespace Capstone.Project
             this.buttonRemoveSnippet.Text = "<<";
             this.buttonRemoveSnippet.UseVisualStyleBackColor = true;
             this.buttonRemoveSnippet.Click += new System.EventHandler(this.buttonRemoveSnippet_Click);
+            // 
+            // buttonAbout
+            // 
+            this.buttonAbout.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonAbout.Location = new System.Drawing.Point(455, 10);
+            this.buttonAbout.Name = "buttonAbout";
+            this.buttonAbout.Size = new System.Drawing.Size(75, 23);
+            this.buttonAbout.TabIndex = 22;
+            this.buttonAbout.Text = "About";
+            this.buttonAbout.UseVisualStyleBackColor = true;
+            this.buttonAbout.Click += new System.EventHandler(this.buttonAbout_Click);
             // 
             // SentenceCreation
             // 

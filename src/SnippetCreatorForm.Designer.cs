@@ -29,6 +29,7 @@ namespace Capstone.Project {
             this.toolStripButtonPlay = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonResumePlaying = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonPause = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonStop = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonMarkStart = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonMovetoStart = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonMarkEnd = new System.Windows.Forms.ToolStripButton();
@@ -65,6 +66,7 @@ namespace Capstone.Project {
             this.toolStripButtonPlay,
             this.toolStripButtonResumePlaying,
             this.toolStripButtonPause,
+            this.toolStripButtonStop,
             this.toolStripButtonMarkStart,
             this.toolStripButtonMovetoStart,
             this.toolStripButtonMarkEnd,
@@ -109,6 +111,14 @@ namespace Capstone.Project {
             this.toolStripButtonPause.Size = new System.Drawing.Size(42, 22);
             this.toolStripButtonPause.Text = "Pause";
             this.toolStripButtonPause.Click += new System.EventHandler(this.toolStripButtonPause_Click);
+            // 
+            // toolStripButtonStop
+            // 
+            this.toolStripButtonStop.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButtonStop.Name = "toolStripButtonStop";
+            this.toolStripButtonStop.Size = new System.Drawing.Size(35, 22);
+            this.toolStripButtonStop.Text = "Stop";
+            this.toolStripButtonStop.Click += new System.EventHandler(this.toolStripButtonStop_Click);
             // 
             // toolStripButtonMarkStart
             // 
@@ -365,6 +375,7 @@ namespace Capstone.Project {
         private System.Windows.Forms.ToolStrip toolStripAudioPlayer;
         private System.Windows.Forms.ToolStripButton toolStripButtonPlay;
         private System.Windows.Forms.ToolStripButton toolStripButtonPause;
+        private System.Windows.Forms.ToolStripButton toolStripButtonStop;
         private System.Windows.Forms.ToolStripButton toolStripButtonMarkStart;
         private System.Windows.Forms.ToolStripButton toolStripButtonMarkEnd;
         private System.Windows.Forms.MenuStrip menuStripMain;

@@ -336,6 +336,14 @@ namespace Capstone.Project
                 listBoxBuilder.Items.Insert(newIndex, value);
             }
         }
+
+        /// <summary>
+        /// Shows the About box until its Close button is pressed.
+        /// </summary>
+        private void buttonAbout_Click(object sender, EventArgs e)
+        {
+            new About().ShowDialog();
+        }
         #endregion
     } 
     #endregion

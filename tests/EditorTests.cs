@@ -209,5 +209,21 @@ namespace Capstone.Project.Tests
             form.Close();
             Assert.False(File.Exists("loadedClip.wav"));
         }
+
+        [Fact]
+        public void StopEndsPlaybackAtTheStart()
+        {
+            snippetCreatorForm form = OpenEditor();
+            TrackBar bar = Get<TrackBar>(form, "trackBarPlaybackPosition");
+            Click(form, "toolStripButtonPlay");
+            Assert.True(WaitUntil(() => bar.Value > 200));
+
+            Click(form, "toolStripButtonStop");
+            Assert.Equal(0, Position(form));
+            Assert.False(WaitUntil(() => bar.Value != 0, 200));
+            Assert.True(Get<ToolStripButton>(form, "toolStripButtonPlay").Enabled);
+            Assert.False(Get<ToolStripButton>(form, "toolStripButtonPause").Enabled);
+            form.Close();
+        }
     }
 }

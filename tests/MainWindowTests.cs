@@ -164,5 +164,22 @@ namespace Capstone.Project.Tests
             Assert.Equal(ReadData("fileToLoad.wav"), loaded);
             form.Close();
         }
+
+        [Fact]
+        public void AboutOpensFromTheMainWindowAndClosesWithClose()
+        {
+            SentenceCreation form = Open();
+            Form about = null;
+
+            Modal(Get<Button>(form, "buttonAbout").PerformClick, dialog =>
+            {
+                about = dialog;
+                Get<Button>(dialog, "buttonClose").PerformClick();
+            });
+
+            Assert.IsType<About>(about);
+            Assert.False(about.Visible);
+            form.Close();
+        }
     }
 }
