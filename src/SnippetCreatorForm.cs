@@ -321,10 +321,10 @@ namespace Capstone.Project {
 
             firstMarked = false;
             secondMarked = false;
-            // Refresh repaints child controls too, so panelSpacerMiddle_Paint runs with both flags
-            // false and both lines disappear. The stored points stay until the next mark replaces
-            // them.
-            this.Invalidate();
+            // panelSpacerMiddle is invalidated itself, so panelSpacerMiddle_Paint runs with both
+            // flags false and both lines disappear. The stored points stay until the next mark
+            // replaces them.
+            panelSpacerMiddle.Invalidate();
             this.Refresh();
         }
         /// <summary>

@@ -134,7 +134,10 @@ namespace Capstone.Project.Tests
 
             Click(form, "toolStripButtonMovetoStart");
             Assert.Equal(500, Position(form));
+            int paints = 0;
+            Get<Panel>(form, "panelSpacerMiddle").Paint += (s, e) => paints++;
             Click(form, "toolStripButtonClearMarks");
+            Assert.True(WaitUntil(() => paints > 0, 500));
             Assert.False(Line(form, 0.5) || Line(form, 0.75));
             Assert.False(Get<ToolStripButton>(form, "toolStripButtonSaveSnippet").Enabled);
             form.Close();
