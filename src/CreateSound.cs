@@ -13,13 +13,26 @@ namespace Capstone.Project
     {
         /// <summary>
         /// Fields hold SoundClips columns 0 to 3 in order. Rows are matched on hash, which is
-        /// word.GetHashCode(), so stored values only match hashes from the same GetHashCode
-        /// implementation.
+        /// HashOf(word).
         /// </summary>
         public int hash;
         public string word;
         public string fileLocation;
         public string person;
+
+        /// <summary>
+        /// The hash stored with a word. Unlike string.GetHashCode, it is the same in every
+        /// runtime, platform and process, so stored rows keep matching.
+        /// </summary>
+        public static int HashOf(string word)
+        {
+            int hash = 0;
+            foreach (char c in word)
+            {
+                hash = hash * 31 + c;
+            }
+            return hash;
+        }
     }
     class CustomSoundClass
     {

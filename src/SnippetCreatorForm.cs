@@ -340,10 +340,12 @@ namespace Capstone.Project {
             // The actual track bar is updated accordingly
             percent = (double)start.TotalMilliseconds / max.TotalMilliseconds;
             percentToBarMax = (int)(percent * (double)trackBarPlaybackPosition.Maximum);
-            // Setting Value raises ValueChanged, which seeks wc to Value milliseconds. Every call
-            // here therefore also moves playback to the truncated millisecond. Value must lie
-            // between Minimum and Maximum or the TrackBar throws.
+            // ValueChanged, which seeks wc to Value milliseconds, is detached while Value is set,
+            // so showing the position does not move playback. Value must lie between Minimum and
+            // Maximum or the TrackBar throws.
+            trackBarPlaybackPosition.ValueChanged -= trackBarPlaybackPosition_ValueChanged;
             trackBarPlaybackPosition.Value = percentToBarMax;
+            trackBarPlaybackPosition.ValueChanged += trackBarPlaybackPosition_ValueChanged;
         }
         /// <summary>
         /// Move the player back to the marked spot
@@ -430,7 +432,7 @@ namespace Capstone.Project {
                 // Now the file needs to be opened within the database
                 string text = textBoxSnippetTag.Text.ToLower();
                 // First find the tag's hash code
-                int hash = text.GetHashCode();
+                int hash = dataBaseRow.HashOf(text);
                 // Folder will be created with the person's name as the folder name
                 string person = comboBoxPeople.SelectedItem.ToString();
                 // Now find the path name according to the tag and the person's name
@@ -456,16 +458,6 @@ namespace Capstone.Project {
                 // snippet is in the database, if it is not the clip will be added
                 if (!dataReader.HasRows) {
                     Console.WriteLine("Word is not in the database.");
-                    OleDbCommand newClip = theConnection.CreateCommand();
-                    // With no column list, the four values fill the table's columns in order. The
-                    // table must be laid out as hash, word, path, person, and the parameters added
-                    // in that same order.
-                    newClip.CommandText = "INSERT INTO SoundClips VALUES (?, ?, ?, ?)";
-                    newClip.Parameters.AddWithValue("@hash", hash);
-                    newClip.Parameters.AddWithValue("@word", text);
-                    newClip.Parameters.AddWithValue("@path", localFilePath);
-                    newClip.Parameters.AddWithValue("@person", person);
-                    newClip.ExecuteNonQuery();
                     // Close the file reader so we can copy the temp file over
                     wfr.Close();
 
@@ -509,6 +501,18 @@ namespace Capstone.Project {
 
                     // Move the file from temporary folder to SoundClips
                     File.Move("temp.wav", localFilePath);
+                    // The row is added only once the file is in place, so a failed move leaves no
+                    // row that points to no file.
+                    OleDbCommand newClip = theConnection.CreateCommand();
+                    // With no column list, the four values fill the table's columns in order. The
+                    // table must be laid out as hash, word, path, person, and the parameters added
+                    // in that same order.
+                    newClip.CommandText = "INSERT INTO SoundClips VALUES (?, ?, ?, ?)";
+                    newClip.Parameters.AddWithValue("@hash", hash);
+                    newClip.Parameters.AddWithValue("@word", text);
+                    newClip.Parameters.AddWithValue("@path", localFilePath);
+                    newClip.Parameters.AddWithValue("@person", person);
+                    newClip.ExecuteNonQuery();
 
                     MessageBox.Show("snippet successfully created");
                 } else {
@@ -735,6 +739,8 @@ namespace Capstone.Project {
                     wc.Close();
                     audioOutput.Dispose();
                 }
+                // Marks made on the previous clip do not apply to the new one.
+                toolStripButtonClearMark_Click(sender, e);
 
                 // Empty the file storage
                 if (File.Exists(loadedClip)) {

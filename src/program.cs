@@ -74,7 +74,7 @@ namespace Capstone.Project
             {
                 string word = listBoxBuilder.Items[lcv].ToString();
                 // Matches on hash only. Speaker filtering is done below in code.
-                string query = "SELECT * FROM SoundClips WHERE hash = " + word.GetHashCode() + " ";
+                string query = "SELECT * FROM SoundClips WHERE hash = " + dataBaseRow.HashOf(word) + " ";
                 objCommand.CommandText = query;
                 OleDbDataReader reader = objCommand.ExecuteReader();
                 // A word with no row is reported and left out, and the sentence is built from the
@@ -104,6 +104,7 @@ namespace Capstone.Project
                 }
                 reader.Close();
             }
+            theConnection.Close();
 
             string outputFile = createdSentence;
             // Queue order equals builder order, which is the playback order.
@@ -137,6 +138,7 @@ namespace Capstone.Project
                     comboBoxPerson.Items.Add(reader.GetString(0));
                 }
             }
+            theConnection.Close();
         }
         /// <summary>
         /// The builder is cleared because its words were chosen for the previous speaker.
@@ -153,6 +155,11 @@ namespace Capstone.Project
         /// </summary>
         private void buttonCreateNewSnippet_Click(object sender, EventArgs e)
         {
+            // An empty builder has no phrase to store.
+            if (listBoxBuilder.Items.Count == 0)
+            {
+                return;
+            }
             theConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;data source=soundClips.accdb";
             theConnection = new OleDbConnection(theConnectionString);
             theConnection.Open();
@@ -167,13 +174,18 @@ namespace Capstone.Project
                 newWord = newWord + " " + listBoxBuilder.Items[lcv].ToString();
                 objCommand.CommandText = "SELECT * FROM SoundClips WHERE hash = ? AND word = ? AND person = ?";
                 objCommand.Parameters.Clear();
-                objCommand.Parameters.AddWithValue("@hash", listBoxBuilder.Items[lcv].ToString().GetHashCode());
+                objCommand.Parameters.AddWithValue("@hash", dataBaseRow.HashOf(listBoxBuilder.Items[lcv].ToString()));
                 objCommand.Parameters.AddWithValue("@word", listBoxBuilder.Items[lcv].ToString());
                 objCommand.Parameters.AddWithValue("@person", person);
                 OleDbDataReader reader = objCommand.ExecuteReader();
-                // Each builder word must have a row for this speaker. With no row, the Get calls
-                // below throw.
-                reader.Read();
+                // Each builder word must have a row for this speaker. A word with none is
+                // reported and nothing is created.
+                if (!reader.Read())
+                {
+                    MessageBox.Show(listBoxBuilder.Items[lcv].ToString() + " is not stored in the database.");
+                    theConnection.Close();
+                    return;
+                }
                 row.hash = reader.GetInt32(0);
                 row.word = reader.GetString(1);
                 row.fileLocation = reader.GetString(2);
@@ -186,7 +198,7 @@ namespace Capstone.Project
             newWord = newWord.TrimStart(new char[] { ' ' });
             objCommand.CommandText = "SELECT * FROM SoundClips WHERE hash = ? AND word = ? AND person = ?";
             objCommand.Parameters.Clear();
-            objCommand.Parameters.AddWithValue("@hash", newWord.GetHashCode());
+            objCommand.Parameters.AddWithValue("@hash", dataBaseRow.HashOf(newWord));
             objCommand.Parameters.AddWithValue("@word", newWord);
             objCommand.Parameters.AddWithValue("@person", person);
             OleDbDataReader reader2 = objCommand.ExecuteReader();
@@ -198,16 +210,17 @@ namespace Capstone.Project
                 // Relative path named after the phrase, for example SoundClipCollection/P/hello
                 // world.wav for person P.
                 string hashcode = Path.Combine("SoundClipCollection", person, newWord + ".wav");
+                // The folder must exist before ConcatenateWavFiles opens the output path. The clip
+                // is written before its row, so a failed write leaves no row without a file.
+                Directory.CreateDirectory(Path.Combine("SoundClipCollection", person));
+                CustomSoundClass.ConcatenateWavFiles(hashcode, wordQueue);
                 OleDbCommand test = theConnection.CreateCommand();
                 test.CommandText = "INSERT INTO SoundClips VALUES (?, ?, ?, ?)";
-                test.Parameters.AddWithValue("@hash", newWord.GetHashCode());
+                test.Parameters.AddWithValue("@hash", dataBaseRow.HashOf(newWord));
                 test.Parameters.AddWithValue("@word", newWord);
                 test.Parameters.AddWithValue("@fileLocation", hashcode);
                 test.Parameters.AddWithValue("@person", person);
                 test.ExecuteNonQuery();
-                // The folder must exist before ConcatenateWavFiles opens the output path.
-                Directory.CreateDirectory(Path.Combine("SoundClipCollection", person));
-                CustomSoundClass.ConcatenateWavFiles(hashcode, wordQueue);
                 MessageBox.Show("snippet successfully created");
             }
             else
@@ -248,6 +261,7 @@ namespace Capstone.Project
             {
                 listBoxSnippets.Items.Add("No snippets in the database");
             }
+            theConnection.Close();
         }
 
         /// <summary>
@@ -269,11 +283,17 @@ namespace Capstone.Project
                 dataBaseRow row = new dataBaseRow();
                 objCommand.CommandText = "SELECT * FROM SoundClips WHERE hash = ? AND word = ? AND person = ?";
                 objCommand.Parameters.Clear();
-                objCommand.Parameters.AddWithValue("@hash", listBoxBuilder.Items[lcv].ToString().GetHashCode());
+                objCommand.Parameters.AddWithValue("@hash", dataBaseRow.HashOf(listBoxBuilder.Items[lcv].ToString()));
                 objCommand.Parameters.AddWithValue("@word", listBoxBuilder.Items[lcv].ToString());
                 objCommand.Parameters.AddWithValue("@person", person);
                 OleDbDataReader reader = objCommand.ExecuteReader();
-                reader.Read();
+                // A word with no row for this speaker is reported and the editor is not opened.
+                if (!reader.Read())
+                {
+                    MessageBox.Show(listBoxBuilder.Items[lcv].ToString() + " is not stored in the database.");
+                    theConnection.Close();
+                    return;
+                }
                 row.hash = reader.GetInt32(0);
                 row.word = reader.GetString(1);
                 row.fileLocation = reader.GetString(2);
@@ -281,6 +301,7 @@ namespace Capstone.Project
                 wordQueue.Enqueue(row);
                 reader.Close();
             }
+            theConnection.Close();
             // Fixed name in the working directory, so each edit replaces the previous file.
             string hashcode = "fileToLoad.wav";
             CustomSoundClass.ConcatenateWavFiles(hashcode, wordQueue);
@@ -289,6 +310,7 @@ namespace Capstone.Project
             snippetCreatorForm snippetCreator = new snippetCreatorForm(hashcode);
             // Blocks until snippetCreatorForm closes.
             snippetCreator.ShowDialog();
+            snippetCreator.Dispose();
         }
         private void buttonAddSnippet_Click(object sender, EventArgs e)
         {

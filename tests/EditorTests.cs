@@ -63,6 +63,7 @@ namespace Capstone.Project.Tests
             snippetCreatorForm form = OpenEditor();
             string other = Path.GetFullPath("other.wav");
             MakeWav(other, new WaveFormat(22050, 16, 1), 11025, 7);
+            Mark(form, 200, 700);
 
             Assert.Empty(Modal(Get<ToolStripMenuItem>(form, "loadToolStripMenuItem").PerformClick, dialog =>
             {
@@ -77,6 +78,7 @@ namespace Capstone.Project.Tests
             }
             Assert.InRange(Get<WaveChannel32>(form, "wc").TotalTime.TotalMilliseconds, 490, 500);
             Assert.True(Get<ToolStripButton>(form, "toolStripButtonPlay").Enabled);
+            Assert.False(Line(form, 0.2) || Line(form, 0.7) || Get<ToolStripButton>(form, "toolStripButtonSaveSnippet").Enabled);
             form.Close();
         }
 
@@ -195,6 +197,10 @@ namespace Capstone.Project.Tests
             }
             Assert.Equal(new[] { "Word has already been added to the database." }, Modal(() => Click(form, "toolStripButtonSaveSnippet")));
             Assert.Equal(1L, Sql("SELECT COUNT(*) FROM SoundClips WHERE word = 'hi'"));
+
+            Get<TextBox>(form, "textBoxSnippetTag").Text = "yes/no";
+            Assert.ThrowsAny<IOException>(() => Click(form, "toolStripButtonSaveSnippet"));
+            Assert.Equal(0L, Sql("SELECT COUNT(*) FROM SoundClips WHERE word = 'yes/no'"));
             form.Close();
 
             SentenceCreation main = new SentenceCreation();

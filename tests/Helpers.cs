@@ -34,7 +34,7 @@ namespace Capstone.Project.Tests
                 string word = wordPersonPairs[i], person = wordPersonPairs[i + 1];
                 string location = "SoundClipCollection/" + person + "/" + word + ".wav";
                 Clips[word] = MakeWav(location, CustomSoundClass.DefaultFormat, 2000 + 100 * i, (byte)(i + 1));
-                Sql("INSERT INTO SoundClips VALUES (?, ?, ?, ?)", word.GetHashCode(), word, location, person);
+                Sql("INSERT INTO SoundClips VALUES (?, ?, ?, ?)", dataBaseRow.HashOf(word), word, location, person);
             }
             return Environment.CurrentDirectory;
         }

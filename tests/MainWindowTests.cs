@@ -129,6 +129,14 @@ namespace Capstone.Project.Tests
 
             Assert.Equal(new[] { "Word has already been added to the database." }, Modal(create.PerformClick));
             Assert.Equal(1L, Sql("SELECT COUNT(*) FROM SoundClips WHERE word = 'hello world'"));
+
+            ListBox builder = Get<ListBox>(form, "listBoxBuilder");
+            builder.Items.Add("nope");
+            Assert.Equal(new[] { "nope is not stored in the database." }, Modal(create.PerformClick));
+            builder.Items[2] = "hello";
+            File.Delete("SoundClipCollection/Ann/world.wav");
+            Assert.ThrowsAny<IOException>(() => Modal(create.PerformClick));
+            Assert.Equal(3L, Sql("SELECT COUNT(*) FROM SoundClips"));
             form.Close();
         }
 
@@ -162,6 +170,9 @@ namespace Capstone.Project.Tests
 
             Assert.Equal(Clips["hello"].Concat(Clips["world"]), ReadData("fileToLoad.wav"));
             Assert.Equal(ReadData("fileToLoad.wav"), loaded);
+
+            Get<ListBox>(form, "listBoxBuilder").Items.Add("nope");
+            Assert.Equal(new[] { "nope is not stored in the database." }, Modal(Get<Button>(form, "buttonEditSnippet").PerformClick));
             form.Close();
         }
 
