@@ -64,22 +64,22 @@ namespace Capstone.Project
                     // DefaultFormat before its reader below is opened. The temporary
                     // origFile.wav sits in the working directory, and any existing copy is
                     // deleted first.
-                    WaveFileReader test = new WaveFileReader(fileLocation);
-                    WaveFormat testFormat = test.WaveFormat;
-                    test.Close();
-                    if (!testFormat.Equals(DefaultFormat))
+                    WaveFileReader formatReader = new WaveFileReader(fileLocation);
+                    WaveFormat clipFormat = formatReader.WaveFormat;
+                    formatReader.Close();
+                    if (!clipFormat.Equals(DefaultFormat))
                     {
                         if (File.Exists("origFile.wav"))
                         {
                             File.Delete("origFile.wav");
                         }
                         File.Move(fileLocation, "origFile.wav");
-                        test = new WaveFileReader("origFile.wav");
-                        WaveFormatConversionStream outFormat = new WaveFormatConversionStream(DefaultFormat, test);
+                        formatReader = new WaveFileReader("origFile.wav");
+                        WaveFormatConversionStream convertedStream = new WaveFormatConversionStream(DefaultFormat, formatReader);
 
-                        WaveFileWriter.CreateWaveFile(fileLocation, outFormat);
-                        test.Close();
-                        outFormat.Close();
+                        WaveFileWriter.CreateWaveFile(fileLocation, convertedStream);
+                        formatReader.Close();
+                        convertedStream.Close();
                         File.Delete("origFile.wav");
                     }
                     using (WaveFileReader waveFileReader = new WaveFileReader(fileLocation))

@@ -209,18 +209,18 @@ namespace Capstone.Project
                 Console.WriteLine("Word is not in the database.");
                 // Relative path named after the phrase, for example SoundClipCollection/P/hello
                 // world.wav for person P.
-                string hashcode = Path.Combine("SoundClipCollection", person, newWord + ".wav");
+                string fileLocation = Path.Combine("SoundClipCollection", person, newWord + ".wav");
                 // The folder must exist before ConcatenateWavFiles opens the output path. The clip
                 // is written before its row, so a failed write leaves no row without a file.
                 Directory.CreateDirectory(Path.Combine("SoundClipCollection", person));
-                CustomSoundClass.ConcatenateWavFiles(hashcode, wordQueue);
-                OleDbCommand test = theConnection.CreateCommand();
-                test.CommandText = "INSERT INTO SoundClips VALUES (?, ?, ?, ?)";
-                test.Parameters.AddWithValue("@hash", dataBaseRow.HashOf(newWord));
-                test.Parameters.AddWithValue("@word", newWord);
-                test.Parameters.AddWithValue("@fileLocation", hashcode);
-                test.Parameters.AddWithValue("@person", person);
-                test.ExecuteNonQuery();
+                CustomSoundClass.ConcatenateWavFiles(fileLocation, wordQueue);
+                OleDbCommand insertCommand = theConnection.CreateCommand();
+                insertCommand.CommandText = "INSERT INTO SoundClips VALUES (?, ?, ?, ?)";
+                insertCommand.Parameters.AddWithValue("@hash", dataBaseRow.HashOf(newWord));
+                insertCommand.Parameters.AddWithValue("@word", newWord);
+                insertCommand.Parameters.AddWithValue("@fileLocation", fileLocation);
+                insertCommand.Parameters.AddWithValue("@person", person);
+                insertCommand.ExecuteNonQuery();
                 MessageBox.Show("snippet successfully created");
             }
             else
@@ -303,11 +303,11 @@ namespace Capstone.Project
             }
             theConnection.Close();
             // Fixed name in the working directory, so each edit replaces the previous file.
-            string hashcode = "fileToLoad.wav";
-            CustomSoundClass.ConcatenateWavFiles(hashcode, wordQueue);
+            string fileToLoad = "fileToLoad.wav";
+            CustomSoundClass.ConcatenateWavFiles(fileToLoad, wordQueue);
             MessageBox.Show("snippet successfully created");
             
-            snippetCreatorForm snippetCreator = new snippetCreatorForm(hashcode);
+            snippetCreatorForm snippetCreator = new snippetCreatorForm(fileToLoad);
             // Blocks until snippetCreatorForm closes.
             snippetCreator.ShowDialog();
             snippetCreator.Dispose();
