@@ -134,9 +134,8 @@ namespace Capstone.Project
 
                     // cutFromEnd is used as the end position measured from the start of the data,
                     // not as an amount removed from the end.
-                    int endBytes = (int)cutFromEnd.TotalMilliseconds * bytesPerMillisecond;
-                    endBytes = endBytes - endBytes % reader.WaveFormat.BlockAlign;
-                    int endPos =  endBytes;
+                    int endPos = (int)cutFromEnd.TotalMilliseconds * bytesPerMillisecond;
+                    endPos = endPos - endPos % reader.WaveFormat.BlockAlign;
 
                     TrimWavFile(reader, writer, startPos, endPos);
                 }

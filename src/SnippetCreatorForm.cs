@@ -140,7 +140,7 @@ namespace Capstone.Project {
             toolStripButtonSaveSnippet.Enabled = false;
 
             // The playback will always be moved back to the beginning to avoid index out of bounds error
-            wc.CurrentTime = new TimeSpan(0);
+            wc.CurrentTime = TimeSpan.Zero;
             // Move track bar before playing to avoid threading issue
             moveTrackBar(wc.CurrentTime, wc.TotalTime);
             timerCheckPlayback.Start();
@@ -259,7 +259,7 @@ namespace Capstone.Project {
 
             double percent;
             // The points of the vertical line that corresponds to the marked spot on the player need to be updated
-            percent = (double)wc.CurrentTime.TotalMilliseconds / (double)wc.TotalTime.TotalMilliseconds;
+            percent = wc.CurrentTime.TotalMilliseconds / wc.TotalTime.TotalMilliseconds;
 
             firstMark = wc.CurrentTime;
             // Calculate the top and bottom points for the vertical line in both spacer panels
@@ -291,7 +291,7 @@ namespace Capstone.Project {
 
                 double percent;
                 // The points of the vertical line that corresponds to the marked spot on the player need to be updated
-                percent = (double)wc.CurrentTime.TotalMilliseconds / (double)wc.TotalTime.TotalMilliseconds;
+                percent = wc.CurrentTime.TotalMilliseconds / wc.TotalTime.TotalMilliseconds;
                 topPointEnd = new Point((int)(percent * panelSpacerMiddle.Width), 0);
                 bottomPointEnd = new Point((int)(percent * panelSpacerMiddle.Width), panelSpacer.Height);
 
@@ -338,8 +338,8 @@ namespace Capstone.Project {
             int percentToBarMax;
 
             // The actual track bar is updated accordingly
-            percent = (double)start.TotalMilliseconds / max.TotalMilliseconds;
-            percentToBarMax = (int)(percent * (double)trackBarPlaybackPosition.Maximum);
+            percent = start.TotalMilliseconds / max.TotalMilliseconds;
+            percentToBarMax = (int)(percent * trackBarPlaybackPosition.Maximum);
             // ValueChanged, which seeks wc to Value milliseconds, is detached while Value is set,
             // so showing the position does not move playback. Value must lie between Minimum and
             // Maximum or the TrackBar throws.
@@ -541,7 +541,7 @@ namespace Capstone.Project {
             audioOutput.Pause();
             timerCheckPlayback.Stop();
 
-            this.wc.CurrentTime = new TimeSpan(0);
+            this.wc.CurrentTime = TimeSpan.Zero;
             // Avoid threading issue
             moveTrackBar(wc.CurrentTime, wc.TotalTime);
 
@@ -638,10 +638,10 @@ namespace Capstone.Project {
             // Each branch accepts three key codes and steps 50 ms, like the Move Back and Move
             // Forward buttons. KeyPreview is set on the form, so these keys arrive even while a
             // child control has focus.
-            if ((e.KeyValue == 37 || e.KeyValue == 189 || e.KeyValue == 109) && fileLoaded) {
+            if ((e.KeyCode == Keys.Left || e.KeyCode == Keys.OemMinus || e.KeyCode == Keys.Subtract) && fileLoaded) {
                 wc.CurrentTime = wc.CurrentTime - new TimeSpan(0, 0, 0, 0, 50);
                 moveTrackBar(wc.CurrentTime, wc.TotalTime);
-            } else if ((e.KeyValue == 39 || e.KeyValue == 187 || e.KeyValue == 107) && fileLoaded) {
+            } else if ((e.KeyCode == Keys.Right || e.KeyCode == Keys.Oemplus || e.KeyCode == Keys.Add) && fileLoaded) {
                 wc.CurrentTime = wc.CurrentTime + new TimeSpan(0, 0, 0, 0, 50);
                 moveTrackBar(wc.CurrentTime, wc.TotalTime);
             }
@@ -688,8 +688,7 @@ namespace Capstone.Project {
             {
                 AddPersonDialog aDialog = new AddPersonDialog();
                 aDialog.ShowDialog();
-                DialogResult rs = aDialog.DialogResult;
-                if (rs == DialogResult.OK) {
+                if (aDialog.DialogResult == DialogResult.OK) {
                     comboBoxPeople.Items.Add(aDialog.personName);
                     comboBoxPeople.SelectedIndex = comboBoxPeople.Items.Count - 1;
                 } else {

@@ -106,15 +106,14 @@ namespace Capstone.Project
             }
             theConnection.Close();
 
-            string outputFile = createdSentence;
             // Queue order equals builder order, which is the playback order.
-            CustomSoundClass.ConcatenateWavFiles(outputFile, wavFilesToBeConcat);
+            CustomSoundClass.ConcatenateWavFiles(createdSentence, wavFilesToBeConcat);
 
-            SoundPlayer player = new SoundPlayer(outputFile);
+            SoundPlayer player = new SoundPlayer(createdSentence);
             player.PlaySync();
             player.Dispose();
             // Deleted only after playback finishes and the player is disposed.
-            File.Delete(outputFile);
+            File.Delete(createdSentence);
             buttonBuildAndPlay.Enabled = true;
         }
         #endregion
@@ -189,7 +188,7 @@ namespace Capstone.Project
                 row.hash = reader.GetInt32(0);
                 row.word = reader.GetString(1);
                 row.fileLocation = reader.GetString(2);
-                row.person = reader.GetString(3); ;
+                row.person = reader.GetString(3);
                 wordQueue.Enqueue(row);
                 reader.Close();
             }
@@ -297,7 +296,7 @@ namespace Capstone.Project
                 row.hash = reader.GetInt32(0);
                 row.word = reader.GetString(1);
                 row.fileLocation = reader.GetString(2);
-                row.person = reader.GetString(3); ;
+                row.person = reader.GetString(3);
                 wordQueue.Enqueue(row);
                 reader.Close();
             }
